@@ -1,0 +1,13 @@
+using GalmeLio.Gerencial.ControleEmpresa; using System; using System.Collections.Generic; using System.Linq; using System.Text; using System.Threading.Tasks;
+namespace GalmeLio.Utilitario.CertificadoDigital
+{
+    /// <summary>
+    /// Pairs a full company record with its certificate, so callers get both without a second
+    /// lookup.
+    /// </summary>
+    class ModelEmpresaCertificado
+    {
+        public ModelCadastrarEmpresa Empresa { get; set; }
+        public ModelCertificadoDigital CertificadoDigital{ get; set; }
+    }
+}
