@@ -106,7 +106,7 @@ namespace GalmeLio.Utilitario.CentralSenhas
                 // Column 0 is the hidden "senha" column, which holds the stored value as returned
                 // by the search; it is decrypted only here, on click, and the result goes straight
                 // to the clipboard.
-                Clipboard.SetText(Criptografia.Descriptografar("CHAVE_APP_PLACEHOLDER", dataGridViewSenhas.SelectedRows[0].Cells[0].Value.ToString()));
+                Clipboard.SetText(Criptografia.Descriptografar("<CHAVE_SENHAS_DIVERSAS>", dataGridViewSenhas.SelectedRows[0].Cells[0].Value.ToString()));
             }
         }
     }

@@ -171,7 +171,7 @@ namespace GalmeLio.Utilitario.CertificadoDigital
 
                 // The log is written only when the install reports success. A cancelled dialog or
                 // a failed install leaves no log entry.
-                if (instalouCertificadoDigital(certificadoDigital.Arquivo, Criptografia.Descriptografar("<CRIPTO_PASS>", certificadoDigital.Senha)))
+                if (instalouCertificadoDigital(certificadoDigital.Arquivo, Criptografia.Descriptografar("<CHAVE_CERTIFICADO_DIGITAL>", certificadoDigital.Senha)))
                 {
                     ModelCertificadoDigitalLog certificadoDigitalLog = new ModelCertificadoDigitalLog();
                     certificadoDigitalLog.IdCertificadoDigital = Convert.ToInt32(dataGridViewCertificados.SelectedRows[0].Cells[0].Value);

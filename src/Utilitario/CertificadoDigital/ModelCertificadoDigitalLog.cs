@@ -1,4 +1,4 @@
-using GalmeLio.Gerencial.UsuarioTable; using GalmeLio.Utilitario.CertificadoDigital;
+using GalmeLio.Utilitario.CertificadoDigital;
 using System; using System.Collections.Generic; using System.Linq; using System.Text; using System.Threading.Tasks;
 namespace GalmeLio.Utilitario.CertificadoDigital
 {

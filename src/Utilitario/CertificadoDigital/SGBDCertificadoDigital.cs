@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Npgsql;
 using GalmeLio.Funcoes.Configuracao;
-using static GalmeLio.Utilitario.Utilitario;
 
 namespace GalmeLio.Utilitario.CertificadoDigital
 {
