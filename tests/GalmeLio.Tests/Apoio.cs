@@ -145,3 +145,35 @@ namespace GalmeLio.Tests
         }
     }
 }
+
+namespace GalmeLio.Tests
+{
+    /// <summary>Linhas de apoio gravadas direto no banco de teste.</summary>
+    internal static class Dados
+    {
+        public static int Grupo(int hierarquia, string nome = null) =>
+            (int)Banco.Executar("INSERT INTO grupo_usuario (nome, hierarquia, ativo) VALUES (@n, @h, TRUE) RETURNING id", ("n", nome ?? Banco.Unico("GRUPO")), ("h", hierarquia));
+
+        public static int Empresa(string nome, string tipo = "CNPJ", string documento = null, string cei = null, string responsavel = null) =>
+            (int)Banco.Executar("INSERT INTO empresa (nome, tipo_documento, documento, cei, nome_responsavel, ativo) VALUES (@n, @t, @d, @c, @r, TRUE) RETURNING id",
+                ("n", nome), ("t", tipo), ("d", documento ?? Banco.Unico("")), ("c", (object)cei ?? DBNull.Value), ("r", (object)responsavel ?? DBNull.Value));
+
+        /// <summary>Um certificado A1 autoassinado (.pfx no formato antigo, que o Mono lê) válido por 'dias'.</summary>
+        public static string Pfx(string senha, int dias = 400)
+        {
+            string pasta = Path.Combine(Path.GetTempPath(), Banco.Unico("pfx"));
+            Directory.CreateDirectory(pasta);
+            openssl($"req -x509 -newkey rsa:2048 -nodes -keyout chave.pem -out cert.pem -days {dias} -subj /CN=EMPRESA_TESTE", pasta);
+            openssl($"pkcs12 -export -legacy -in cert.pem -inkey chave.pem -out cert.pfx -passout pass:{senha}", pasta);
+            return Path.Combine(pasta, "cert.pfx");
+        }
+
+        private static void openssl(string argumentos, string pasta)
+        {
+            using System.Diagnostics.Process processo = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("openssl", argumentos) { WorkingDirectory = pasta, UseShellExecute = false, RedirectStandardError = true });
+            string erro = processo.StandardError.ReadToEnd();
+            processo.WaitForExit();
+            Assert.True(processo.ExitCode == 0, erro);
+        }
+    }
+}
