@@ -105,6 +105,7 @@ namespace GalmeLio.Tests
                         aberto.Dispose();
                 }
             });
+            thread.IsBackground = true;
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
             if (!thread.Join(TimeSpan.FromMinutes(2)))

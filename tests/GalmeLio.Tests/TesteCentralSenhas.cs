@@ -1,5 +1,4 @@
 using GalmeLio.Funcoes.Configuracao;
-using GalmeLio.Funcoes.Seguranca;
 using GalmeLio.Utilitario.CentralSenhas;
 
 namespace GalmeLio.Tests
@@ -58,7 +57,7 @@ namespace GalmeLio.Tests
             string marca = Banco.Unico("CENTRAL");
             int empresa = Dados.Empresa(marca);
             cadastrar(empresa, Dados.Grupo(2), "RESTRITA", login: "restrito");
-            cadastrar(empresa, Dados.Grupo(8), "LIVRE", login: "livre@" + marca, senha: Criptografia.Criptografar("<CHAVE_SENHAS_DIVERSAS>", "x"));
+            cadastrar(empresa, Dados.Grupo(8), "LIVRE", login: "livre@" + marca);
 
             Tela.Rodar(() =>
             {

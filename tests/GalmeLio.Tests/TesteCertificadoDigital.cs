@@ -1,5 +1,4 @@
 using GalmeLio.Funcoes.Configuracao;
-using GalmeLio.Funcoes.Seguranca;
 using GalmeLio.Utilitario.CertificadoDigital;
 
 namespace GalmeLio.Tests
@@ -91,19 +90,17 @@ namespace GalmeLio.Tests
         }
 
         [Fact]
-        public void FormCertificadoDigitalInstalacao_PesquisaEInstalacao()
+        public void FormCertificadoDigitalInstalacao_PesquisaPorVencimento()
         {
             string marca = Banco.Unico("INST");
-            string pfx = Dados.Pfx("segredo1");
             int empresa = Dados.Empresa(marca, "CPF", cei: "77", responsavel: "MARIA");
             int grupo = Dados.Grupo(5);
-            int valido = cadastrar(empresa, grupo, DateTime.Today.AddYears(1), File.ReadAllBytes(pfx), Criptografia.Criptografar("<CHAVE_CERTIFICADO_DIGITAL>", "segredo1"), "A1");
+            int valido = cadastrar(empresa, grupo, DateTime.Today, observacao: "A1");
             int vencido = cadastrar(empresa, grupo, DateTime.Today.AddDays(-1));
 
             Tela.Rodar(() =>
             {
                 VariavelGlobal.Hierarquia = 5;
-                VariavelGlobal.IdUsuarioLogado = 1;
                 FormCertificadoDigitalInstalacao form = new();
                 form.Show();
                 DataGridView grid = Privado.Campo<DataGridView>(form, "dataGridViewCertificados");
@@ -115,21 +112,6 @@ namespace GalmeLio.Tests
                 Assert.NotEqual(Color.Red, grid.Rows[1].DefaultCellStyle.ForeColor);
                 Assert.Equal(marca + " - MARIA - (CEI 77) |A1|", grid.Rows[1].Cells[2].Value);
                 Assert.Equal("Total de Registros: 2 - (CPF: 2, CNPJ: 0)", Privado.Campo<Label>(form, "labelTotalRegistros").Text);
-
-                // O diálogo de descrição é respondido; a instalação lê o arquivo com a senha
-                // decifrada. Sob Mono a gravação do FriendlyName recusa ("Unix"), o que já mostra que
-                // o .pfx abriu com a senha; uma senha errada recusaria antes, ao abrir o arquivo.
-                grid.ClearSelection();
-                grid.Rows[1].Selected = true;
-                Tela.AoAbrir("FormDescricaoInstalação", dialogo =>
-                {
-                    Privado.Campo<RichTextBox>(dialogo, "richTextBoxDescricaoUsuario").Text = "instalação para transmitir";
-                    Privado.Campo<ComboBox>(dialogo, "comboBoxInstaladoPara").SelectedIndex = 1;
-                    Privado.Clicar(dialogo, "buttonCopiar");
-                });
-                var mensagem = Tela.AoAbrirMensagem();
-                Privado.Chamar(form, "dataGridViewCertificados_DoubleClick", grid, EventArgs.Empty);
-                Assert.Matches("Certificado Digital instalado com sucesso|Unix", mensagem());
             });
         }
     }

@@ -218,9 +218,9 @@ namespace GalmeLio.Utilitario.Senhas
                     // The column order is id, empresa, documento, vencimento. Other handlers read
                     // Cells[0], Cells[1] and Cells[3] by position, so reordering the columns
                     // changes what they read.
-                    dataGridViewCertificados.Rows.Add(
+                    dataGridViewCertificados.Rows.Add(criarLinha(dataGridViewCertificados,
                         certificado.Id, empresaSelecionada.Nome, empresaSelecionada.Documento, certificado.Vencimento.ToString("dd/MM/yyyy")
-                        );
+                        ));
                 }
 
             }
@@ -349,7 +349,7 @@ namespace GalmeLio.Utilitario.Senhas
                 {
                     // The password is never put in the grid. It is decrypted only into the edit
                     // field when a row is selected.
-                    dataGridViewSenhasDiversas.Rows.Add(senhas.Id, senhas.Tipo, senhas.Descricao, senhas.CaminhoLink, senhas.Login, senhas.Observacao);
+                    dataGridViewSenhasDiversas.Rows.Add(criarLinha(dataGridViewSenhasDiversas, senhas.Id, senhas.Tipo, senhas.Descricao, senhas.CaminhoLink, senhas.Login, senhas.Observacao));
                 }
 
             }
@@ -592,6 +592,18 @@ namespace GalmeLio.Utilitario.Senhas
             }
 
             return 0;
+        }
+
+        /// <summary>
+        /// The row gets its cell values before it is added. Under Mono, Rows.Add(values) raises
+        /// SelectionChanged before the values are set, and the selection handlers read the id from
+        /// the new row.
+        /// </summary>
+        private DataGridViewRow criarLinha(DataGridView grid, params object[] valores)
+        {
+            DataGridViewRow linha = new DataGridViewRow();
+            linha.CreateCells(grid, valores);
+            return linha;
         }
 
         private void selecionarLinhaGridCertificado(string id)
