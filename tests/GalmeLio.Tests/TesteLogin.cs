@@ -1,5 +1,6 @@
 using GalmeLio.Funcoes.Configuracao;
 using GalmeLio.Login;
+using GalmeLio.Utilitario.Senhas;
 
 namespace GalmeLio.Tests
 {
@@ -68,8 +69,8 @@ namespace GalmeLio.Tests
                 principal.Show();
                 var esperado = new Dictionary<string, string>
                 {
-                    ["cadastroCertificadoDigitalToolStripMenuItem"] = "Cadastro de Certificado Digital modelo A1",
-                    ["cadastroSenhasToolStripMenuItem"] = "FormSenhasCertificado",
+                    ["cadastroCertificadoDigitalToolStripMenuItem"] = "tabPageCertificadoDigital",
+                    ["cadastroSenhasToolStripMenuItem"] = "tabPageSenhasDiversas",
                     ["instalarCertificadoDigitalToolStripMenuItem"] = "FormCertificadoDigitalInstalacao",
                     ["centralSenhasToolStripMenuItem"] = "FormCentralSenhasPesquisar",
                     ["manutencaoPDFToolStripMenuItem"] = "FormPDF",
@@ -78,7 +79,10 @@ namespace GalmeLio.Tests
                 {
                     Privado.Campo<ToolStripMenuItem>(principal, item.Key).PerformClick();
                     Form aberta = Application.OpenForms.Cast<Form>().Last();
-                    Assert.Contains(item.Value, new[] { aberta.Text, aberta.GetType().Name });
+                    // O cadastro de senhas abre com uma só aba: a do tipo pedido.
+                    Assert.Equal(item.Value, aberta is FormSenhasCertificado
+                        ? Privado.Campo<TabControl>(aberta, "tabControlSenhas").TabPages.Cast<TabPage>().Single().Name
+                        : aberta.GetType().Name);
                     aberta.Close();
                 }
             });
