@@ -98,7 +98,7 @@ namespace GalmeLio.Tests
                 Privado.Chamar(instalacao, "dataGridViewCertificados_DoubleClick", instalacao, EventArgs.Empty);
                 Assert.Matches("Certificado Digital instalado com sucesso|Unix", mensagem());
 
-                mensagem = Tela.AoAbrirMensagem(DialogResult.Yes);
+                Tela.AoAbrirMensagem(DialogResult.Yes);
                 Privado.Clicar(form, "buttonExcluir");
                 Assert.Equal(false, Banco.Executar("SELECT ativo FROM certificado_digital WHERE id = @id", ("id", gravado[0])));
                 Assert.Empty(grid.Rows);
