@@ -25,15 +25,9 @@ namespace GalmeLio.Tests
 
         public static void Preparar() => _ = recriado.Value;
 
-        public static object Executar(string sql, params (string nome, object valor)[] parametros)
-        {
-            using NpgsqlConnection con = new(conexao);
-            con.Open();
-            using NpgsqlCommand cmd = new(sql, con);
-            foreach (var (nome, valor) in parametros)
-                cmd.Parameters.AddWithValue(nome, valor);
-            return cmd.ExecuteScalar();
-        }
+        /// <summary>O primeiro valor da primeira linha, ou null (como ExecuteScalar).</summary>
+        public static object Executar(string sql, params (string nome, object valor)[] parametros) =>
+            Linhas(sql, parametros).FirstOrDefault()?[0];
 
         public static List<object[]> Linhas(string sql, params (string nome, object valor)[] parametros)
         {
@@ -145,10 +139,7 @@ namespace GalmeLio.Tests
             return () => texto;
         }
     }
-}
 
-namespace GalmeLio.Tests
-{
     /// <summary>Linhas de apoio gravadas direto no banco de teste.</summary>
     internal static class Dados
     {
@@ -159,12 +150,12 @@ namespace GalmeLio.Tests
             (int)Banco.Executar("INSERT INTO empresa (nome, tipo_documento, documento, cei, nome_responsavel, ativo) VALUES (@n, @t, @d, @c, @r, TRUE) RETURNING id",
                 ("n", nome), ("t", tipo), ("d", documento ?? Banco.Unico("")), ("c", (object)cei ?? DBNull.Value), ("r", (object)responsavel ?? DBNull.Value));
 
-        /// <summary>Um certificado A1 autoassinado (.pfx no formato antigo, que o Mono lê) válido por 'dias'.</summary>
-        public static string Pfx(string senha, int dias = 400)
+        /// <summary>Um certificado A1 autoassinado (.pfx no formato antigo, que o Mono lê) válido por 400 dias.</summary>
+        public static string Pfx(string senha)
         {
             string pasta = Path.Combine(Path.GetTempPath(), Banco.Unico("pfx"));
             Directory.CreateDirectory(pasta);
-            openssl($"req -x509 -newkey rsa:2048 -nodes -keyout chave.pem -out cert.pem -days {dias} -subj /CN=EMPRESA_TESTE", pasta);
+            openssl($"req -x509 -newkey rsa:2048 -nodes -keyout chave.pem -out cert.pem -days 400 -subj /CN=EMPRESA_TESTE", pasta);
             openssl($"pkcs12 -export -legacy -in cert.pem -inkey chave.pem -out cert.pfx -passout pass:{senha}", pasta);
             return Path.Combine(pasta, "cert.pfx");
         }
