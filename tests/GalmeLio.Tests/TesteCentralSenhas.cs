@@ -52,7 +52,7 @@ namespace GalmeLio.Tests
         }
 
         [Fact]
-        public void FormCentralSenhasPesquisar_PesquisaECopiaLogin()
+        public void FormCentralSenhasPesquisar_PesquisaCopiaLoginELinkVazio()
         {
             string marca = Banco.Unico("CENTRAL");
             int empresa = Dados.Empresa(marca);
@@ -73,6 +73,11 @@ namespace GalmeLio.Tests
                 linha.Selected = true;
                 Privado.Chamar(form, "dataGridViewSenhas_CellContentClick", grid, new DataGridViewCellEventArgs(grid.Columns["login"].Index, 0));
                 Assert.Equal("livre@" + marca, Clipboard.GetText());
+
+                // Uma senha sem link: o clique no link mostra uma mensagem e a tela continua aberta.
+                var mensagem = Tela.AoAbrirMensagem();
+                Privado.Chamar(form, "dataGridViewSenhas_CellContentClick", grid, new DataGridViewCellEventArgs(grid.Columns["link"].Index, 0));
+                Assert.Contains("Não foi possivel abrir", mensagem());
             });
         }
     }

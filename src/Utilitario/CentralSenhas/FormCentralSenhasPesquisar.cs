@@ -87,13 +87,21 @@ namespace GalmeLio.Utilitario.CentralSenhas
             {
 
                 // UseShellExecute is needed in .NET 6 so that a link or folder path opens in its
-                // default handler instead of being run as an executable.
-                System.Diagnostics.Process AbrirPaginaPasta = new()
+                // default handler instead of being run as an executable. An empty or invalid path
+                // is shown in a message.
+                try
                 {
-                    StartInfo = new() { UseShellExecute = true, FileName = dataGridViewSenhas.SelectedRows[0].Cells[4].Value.ToString() }
-                };
+                    using System.Diagnostics.Process AbrirPaginaPasta = new()
+                    {
+                        StartInfo = new() { UseShellExecute = true, FileName = dataGridViewSenhas.SelectedRows[0].Cells[4].Value?.ToString() }
+                    };
 
-                AbrirPaginaPasta.Start();
+                    AbrirPaginaPasta.Start();
+                }
+                catch (Exception msg)
+                {
+                    MessageBox.Show("Não foi possivel abrir a pagina/pasta: \n -  " + msg.Message);
+                }
             }
 
             if (dataGridViewSenhas.Columns[e.ColumnIndex].Name == "login")

@@ -29,7 +29,7 @@ namespace GalmeLio.Utilitario.CertificadoDigital
             // cont equals the index of the row just added, because the grid was cleared and rows
             // are added one per item in order.
             int cont = 0;
-            // On an empty result the grid is cleared and the total label keeps its previous text.
+            // On an empty result the grid is cleared and the total label shows zero.
             if (empresaCertificados.Count > 0)
             {
                 // Time is dropped, so a certificate due today is not red. It turns red from the
@@ -72,6 +72,10 @@ namespace GalmeLio.Utilitario.CertificadoDigital
 
                 labelTotalRegistros.Text = $"Total de Registros: {totalRegistros} - (CPF: {totalCPF}, CNPJ: {totalCNPJ})";
             }
+            else
+            {
+                labelTotalRegistros.Text = "Total de Registros: 0 - (CPF: 0, CNPJ: 0)";
+            }
         }
 
         private void textBoxParametroPesquisa_KeyDown(object sender, KeyEventArgs e)
@@ -102,7 +106,7 @@ namespace GalmeLio.Utilitario.CertificadoDigital
         {
             try
             {
-                X509Certificate2 cert = new X509Certificate2(arquivo, senha);
+                X509Certificate2 cert = new X509Certificate2(arquivo, senha, X509KeyStorageFlags.PersistKeySet);
 
                 // When the file carries no friendly name, the CN value from the subject is used so
                 // the entry can be recognised in the store.
@@ -160,7 +164,7 @@ namespace GalmeLio.Utilitario.CertificadoDigital
             }
             // The dialog returns OK only after a purpose is chosen and a non-blank description of
             // 10 to 200 characters is entered.
-            FormDescricaoInstalação descricaoInstalacao = new FormDescricaoInstalação("InstalarCertificado");
+            using FormDescricaoInstalação descricaoInstalacao = new FormDescricaoInstalação("InstalarCertificado");
             if(descricaoInstalacao.ShowDialog()==DialogResult.OK)
             {
                 // Cells[0], [2] and [4] depend on the designer's column order: id, senha, empresa,
