@@ -66,7 +66,7 @@ namespace GalmeLio.Tests
                 form.Show();
                 DataGridView grid = Privado.Campo<DataGridView>(form, "dataGridViewSenhas");
                 Privado.Campo<TextBox>(form, "textBoxParametroPesquisa").Text = marca.ToLower();
-                Privado.Chamar(form, "button1_Click", form, EventArgs.Empty);
+                Privado.Chamar(form, "buttonPesquisar_Click", form, EventArgs.Empty);
 
                 DataGridViewRow linha = Assert.Single(grid.Rows.Cast<DataGridViewRow>());
                 Assert.Equal("LIVRE", linha.Cells["descricao"].Value);

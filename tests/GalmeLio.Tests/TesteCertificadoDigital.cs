@@ -71,18 +71,18 @@ namespace GalmeLio.Tests
                 descricao.Text = "curta    ";
                 destino.SelectedIndex = 1;
                 var mensagem = Tela.AoAbrirMensagem();
-                Privado.Clicar(form, "buttonCopiar");
+                Privado.Clicar(form, "buttonConfirmar");
                 Assert.Contains("Campo obrigatório", mensagem());
                 Assert.NotEqual(DialogResult.OK, form.DialogResult);
 
                 descricao.Text = "descrição longa o bastante";
                 destino.SelectedIndex = -1;
                 mensagem = Tela.AoAbrirMensagem();
-                Privado.Clicar(form, "buttonCopiar");
+                Privado.Clicar(form, "buttonConfirmar");
                 Assert.Contains("Campo obrigatório", mensagem());
 
                 destino.SelectedIndex = 1;
-                Privado.Clicar(form, "buttonCopiar");
+                Privado.Clicar(form, "buttonConfirmar");
                 Assert.Equal(DialogResult.OK, form.DialogResult);
                 Assert.Equal("Transmitir", form.InstaladoPara);
                 Assert.Equal("descrição longa o bastante", form.DescricaoUsuario);

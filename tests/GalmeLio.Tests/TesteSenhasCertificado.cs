@@ -92,7 +92,7 @@ namespace GalmeLio.Tests
                 {
                     Privado.Campo<RichTextBox>(dialogo, "richTextBoxDescricaoUsuario").Text = "instalação para transmitir";
                     Privado.Campo<ComboBox>(dialogo, "comboBoxInstaladoPara").SelectedIndex = 1;
-                    Privado.Clicar(dialogo, "buttonCopiar");
+                    Privado.Clicar(dialogo, "buttonConfirmar");
                 });
                 mensagem = Tela.AoAbrirMensagem();
                 Privado.Chamar(instalacao, "dataGridViewCertificados_DoubleClick", instalacao, EventArgs.Empty);

@@ -75,7 +75,7 @@ namespace GalmeLio.Utilitario.CentralSenhas
             buttonPesquisar.Text = "Pesquisar";
             buttonPesquisar.TextAlign = ContentAlignment.MiddleRight;
             buttonPesquisar.UseVisualStyleBackColor = true;
-            buttonPesquisar.Click += button1_Click;
+            buttonPesquisar.Click += buttonPesquisar_Click;
             // 
             // groupBox1
             // 

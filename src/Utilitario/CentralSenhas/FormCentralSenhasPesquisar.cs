@@ -13,7 +13,7 @@ namespace GalmeLio.Utilitario.CentralSenhas
         {
             InitializeComponent();
         }
-        private void button1_Click(object sender, EventArgs e)
+        private void buttonPesquisar_Click(object sender, EventArgs e)
         {
             atualizarGridSenhas();
         }

@@ -18,14 +18,14 @@ namespace GalmeLio.Utilitario.CertificadoDigital
         #region Código gerado pelo Windows Form Designer
 
         private RichTextBox richTextBoxDescricaoUsuario;
-        private Button buttonCopiar;
+        private Button buttonConfirmar;
         
 
         private void InitializeComponent()
         {
             ComponentResourceManager resources = new ComponentResourceManager(typeof(FormDescricaoInstalação));
             richTextBoxDescricaoUsuario = new RichTextBox();
-            buttonCopiar = new Button();
+            buttonConfirmar = new Button();
             labelInstaladoPara = new Label();
             label1 = new Label();
             comboBoxInstaladoPara = new ComboBox();
@@ -41,19 +41,19 @@ namespace GalmeLio.Utilitario.CertificadoDigital
             richTextBoxDescricaoUsuario.TabIndex = 2;
             richTextBoxDescricaoUsuario.Text = "";
             // 
-            // buttonCopiar
+            // buttonConfirmar
             // 
-            buttonCopiar.Anchor = AnchorStyles.Top | AnchorStyles.Right;
-            buttonCopiar.Image = (Image)resources.GetObject("buttonCopiar.Image");
-            buttonCopiar.ImageAlign = ContentAlignment.MiddleLeft;
-            buttonCopiar.Location = new Point(533, 191);
-            buttonCopiar.Name = "buttonCopiar";
-            buttonCopiar.Size = new Size(85, 30);
-            buttonCopiar.TabIndex = 3;
-            buttonCopiar.Text = "Instalar";
-            buttonCopiar.TextAlign = ContentAlignment.MiddleRight;
-            buttonCopiar.UseVisualStyleBackColor = true;
-            buttonCopiar.Click += buttonCopiar_Click;
+            buttonConfirmar.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+            buttonConfirmar.Image = (Image)resources.GetObject("buttonConfirmar.Image");
+            buttonConfirmar.ImageAlign = ContentAlignment.MiddleLeft;
+            buttonConfirmar.Location = new Point(533, 191);
+            buttonConfirmar.Name = "buttonConfirmar";
+            buttonConfirmar.Size = new Size(85, 30);
+            buttonConfirmar.TabIndex = 3;
+            buttonConfirmar.Text = "Instalar";
+            buttonConfirmar.TextAlign = ContentAlignment.MiddleRight;
+            buttonConfirmar.UseVisualStyleBackColor = true;
+            buttonConfirmar.Click += buttonConfirmar_Click;
             // 
             // labelInstaladoPara
             // 
@@ -92,7 +92,7 @@ namespace GalmeLio.Utilitario.CertificadoDigital
             Controls.Add(label1);
             Controls.Add(labelInstaladoPara);
             Controls.Add(richTextBoxDescricaoUsuario);
-            Controls.Add(buttonCopiar);
+            Controls.Add(buttonConfirmar);
             FormBorderStyle = FormBorderStyle.FixedSingle;
             Icon = (Icon)resources.GetObject("$this.Icon");
             MaximizeBox = false;
@@ -120,18 +120,18 @@ namespace GalmeLio.Utilitario.CertificadoDigital
             if(acao == "InstalarCertificado")
             {
                 this.Text = "Descreva o motivo da instalação deste Certificado Digital";
-                buttonCopiar.Text = "Instalar";
+                buttonConfirmar.Text = "Instalar";
             }
             else if (acao == "CopiarSenha")
             {
                 this.Text = "Descreva o motivo da copia da senha deste Certificado Digital";
                 labelInstaladoPara.Text = "Copiado para";
-                buttonCopiar.Text = "Copiar";
+                buttonConfirmar.Text = "Copiar";
             }
 
         }
 
-        private void buttonCopiar_Click(object sender, EventArgs e)
+        private void buttonConfirmar_Click(object sender, EventArgs e)
         {
             if (richTextBoxDescricaoUsuario.Text.Trim().Length >= 10 && richTextBoxDescricaoUsuario.Text.Length <= 200 && comboBoxInstaladoPara.SelectedItem != null)
             {

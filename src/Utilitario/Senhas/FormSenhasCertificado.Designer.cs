@@ -36,7 +36,7 @@ namespace GalmeLio.Utilitario.Senhas
             this.groupBox2 = new System.Windows.Forms.GroupBox();
             this.comboBoxHierarquiaCertificado = new System.Windows.Forms.ComboBox();
             this.label14 = new System.Windows.Forms.Label();
-            this.buttonSelecionarArquivoSped = new System.Windows.Forms.Button();
+            this.buttonSelecionarArquivoCertificadoDigital = new System.Windows.Forms.Button();
             this.textBoxArquivoCertificadoDigital = new System.Windows.Forms.TextBox();
             this.label13 = new System.Windows.Forms.Label();
             this.label6 = new System.Windows.Forms.Label();
@@ -267,7 +267,7 @@ namespace GalmeLio.Utilitario.Senhas
             // 
             this.groupBox2.Controls.Add(this.comboBoxHierarquiaCertificado);
             this.groupBox2.Controls.Add(this.label14);
-            this.groupBox2.Controls.Add(this.buttonSelecionarArquivoSped);
+            this.groupBox2.Controls.Add(this.buttonSelecionarArquivoCertificadoDigital);
             this.groupBox2.Controls.Add(this.textBoxArquivoCertificadoDigital);
             this.groupBox2.Controls.Add(this.label13);
             this.groupBox2.Controls.Add(this.label6);
@@ -305,19 +305,19 @@ namespace GalmeLio.Utilitario.Senhas
             this.label14.TabIndex = 13;
             this.label14.Text = "Grupo Usuário (Acesso)";
             // 
-            // buttonSelecionarArquivoSped
+            // buttonSelecionarArquivoCertificadoDigital
             // 
-            this.buttonSelecionarArquivoSped.Enabled = false;
-            this.buttonSelecionarArquivoSped.Image = ((System.Drawing.Image)(resources.GetObject("buttonSelecionarArquivoSped.Image")));
-            this.buttonSelecionarArquivoSped.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.buttonSelecionarArquivoSped.Location = new System.Drawing.Point(825, 32);
-            this.buttonSelecionarArquivoSped.Name = "buttonSelecionarArquivoSped";
-            this.buttonSelecionarArquivoSped.Size = new System.Drawing.Size(135, 30);
-            this.buttonSelecionarArquivoSped.TabIndex = 3;
-            this.buttonSelecionarArquivoSped.Text = "Selecionar Arquivo";
-            this.buttonSelecionarArquivoSped.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.buttonSelecionarArquivoSped.UseVisualStyleBackColor = true;
-            this.buttonSelecionarArquivoSped.Click += new System.EventHandler(this.buttonSelecionarArquivoSped_Click);
+            this.buttonSelecionarArquivoCertificadoDigital.Enabled = false;
+            this.buttonSelecionarArquivoCertificadoDigital.Image = ((System.Drawing.Image)(resources.GetObject("buttonSelecionarArquivoCertificadoDigital.Image")));
+            this.buttonSelecionarArquivoCertificadoDigital.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.buttonSelecionarArquivoCertificadoDigital.Location = new System.Drawing.Point(825, 32);
+            this.buttonSelecionarArquivoCertificadoDigital.Name = "buttonSelecionarArquivoCertificadoDigital";
+            this.buttonSelecionarArquivoCertificadoDigital.Size = new System.Drawing.Size(135, 30);
+            this.buttonSelecionarArquivoCertificadoDigital.TabIndex = 3;
+            this.buttonSelecionarArquivoCertificadoDigital.Text = "Selecionar Arquivo";
+            this.buttonSelecionarArquivoCertificadoDigital.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.buttonSelecionarArquivoCertificadoDigital.UseVisualStyleBackColor = true;
+            this.buttonSelecionarArquivoCertificadoDigital.Click += new System.EventHandler(this.buttonSelecionarArquivoCertificadoDigital_Click);
             // 
             // textBoxArquivoCertificadoDigital
             // 
@@ -379,7 +379,7 @@ namespace GalmeLio.Utilitario.Senhas
             this.buttonPesquisarEmpresa.Text = "Pesquisar Empresa";
             this.buttonPesquisarEmpresa.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.buttonPesquisarEmpresa.UseVisualStyleBackColor = true;
-            this.buttonPesquisarEmpresa.Click += new System.EventHandler(this.button1_Click);
+            this.buttonPesquisarEmpresa.Click += new System.EventHandler(this.buttonPesquisarEmpresa_Click);
             // 
             // tabControlSenhas
             // 
@@ -810,7 +810,7 @@ namespace GalmeLio.Utilitario.Senhas
         private System.Windows.Forms.DataGridView dataGridViewSenhasDiversas;
         private System.Windows.Forms.TextBox textBoxLoginSenhasDiversas;
         private System.Windows.Forms.Label label12;
-        private System.Windows.Forms.Button buttonSelecionarArquivoSped;
+        private System.Windows.Forms.Button buttonSelecionarArquivoCertificadoDigital;
         private System.Windows.Forms.TextBox textBoxArquivoCertificadoDigital;
         private System.Windows.Forms.Label label13;
         private System.Windows.Forms.DataGridViewTextBoxColumn idCertificado;

@@ -49,7 +49,7 @@ namespace GalmeLio.Utilitario.Senhas
             atualizarGridHierarquia();
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void buttonPesquisarEmpresa_Click(object sender, EventArgs e)
         {
 
             FormPesquisarEmpresa pesquisarEmpresa = new();
@@ -91,7 +91,7 @@ namespace GalmeLio.Utilitario.Senhas
         private void habilitarCamposCertificadoDigital(bool habilitar)
         {
 
-            buttonSelecionarArquivoSped.Enabled = habilitar;
+            buttonSelecionarArquivoCertificadoDigital.Enabled = habilitar;
             textBoxSenha.Enabled = habilitar;
             maskedTextBoxVencimento.Enabled = habilitar;
             textBoxObservacao.Enabled = habilitar;
@@ -481,7 +481,7 @@ namespace GalmeLio.Utilitario.Senhas
             }
         }
 
-        private void buttonSelecionarArquivoSped_Click(object sender, EventArgs e)
+        private void buttonSelecionarArquivoCertificadoDigital_Click(object sender, EventArgs e)
         {
             if (openFileDialogArquivoCertificadoDigital.ShowDialog() == DialogResult.OK)
             {
