@@ -137,8 +137,9 @@ namespace GalmeLio.Utilitario.Senhas
 
                     modelCertificadoDigital.IdGrupoUsuario = getIdGrupoUsuario(comboBoxHierarquiaCertificado);
                     modelCertificadoDigital.Arquivo = arquivoByteCertificado;
-                    // This must be encrypted with the same key used to decrypt at 204. The
-                    // certificate passwords and the other passwords each use their own key.
+                    // This must be encrypted with the same key used to decrypt in
+                    // dataGridViewCertificados_SelectionChanged. The certificate passwords and the
+                    // other passwords each use their own key.
                     modelCertificadoDigital.Senha = Criptografia.Criptografar(chaveCertificadoDigital, textBoxSenha.Text);
                     // dataValida already parsed this same text with TryParse, so this conversion
                     // runs on text known to parse.
@@ -230,9 +231,9 @@ namespace GalmeLio.Utilitario.Senhas
         {
             if (dataGridViewCertificados.SelectedRows.Count > 0)
             {
-                var codigoCetificado = Convert.ToInt32(dataGridViewCertificados.SelectedRows[0].Cells[0].Value);
+                var codigoCertificado = Convert.ToInt32(dataGridViewCertificados.SelectedRows[0].Cells[0].Value);
 
-                ModelCertificadoDigital certificadoSelecionado = listaCertificado.Find(obj => obj.Id == codigoCetificado);
+                ModelCertificadoDigital certificadoSelecionado = listaCertificado.Find(obj => obj.Id == codigoCertificado);
 
                 // Find yields null when the group is not in listaGrupoUsuario, and IndexOf(null)
                 // is -1, which leaves the combo with no selection.
@@ -374,7 +375,8 @@ namespace GalmeLio.Utilitario.Senhas
                     modelSenhas.Descricao = textBoxDescricaoSenhasDiversas.Text.ToUpper();
                     modelSenhas.CaminhoLink = textBoxCaminhoLinkSenhasDiversas.Text;
                     modelSenhas.Login = textBoxLoginSenhasDiversas.Text;
-                    // This must use the same key as the decryption at 380.
+                    // This must use the same key as the decryption in
+                    // dataGridViewSenhasDiversas_SelectionChanged.
                     modelSenhas.Senha = Criptografia.Criptografar(chaveSenhasDiversas, textBoxSenhaSenhasDiversas.Text);
                     modelSenhas.Observacao = textBoxObservacaoSenhasDiversas.Text;
 
@@ -485,8 +487,7 @@ namespace GalmeLio.Utilitario.Senhas
         {
             if (openFileDialogArquivoCertificadoDigital.ShowDialog() == DialogResult.OK)
             {
-                var caminho = openFileDialogArquivoCertificadoDigital.FileName;
-                textBoxArquivoCertificadoDigital.Text = caminho;
+                textBoxArquivoCertificadoDigital.Text = openFileDialogArquivoCertificadoDigital.FileName;
             }
         }
 
@@ -504,8 +505,7 @@ namespace GalmeLio.Utilitario.Senhas
                 {
                     // This format must stay in step with the parsing in getIdGrupoUsuario. Both
                     // combos get the items in the same order as listaGrupoUsuario, so a combo
-                    // index equals a list index. The selection handlers rely on that at 203 and
-                    // 376.
+                    // index equals a list index. The selection handlers rely on that.
                     hierarquiaUsuario = $"{grupoUsuario.Hierarquia} - {grupoUsuario.Nome}";
                     comboBoxHierarquiaSenhas.Items.Add(hierarquiaUsuario);
                     comboBoxHierarquiaCertificado.Items.Add(hierarquiaUsuario);
@@ -582,13 +582,13 @@ namespace GalmeLio.Utilitario.Senhas
                 // after the first " - ". For "2 - Financeiro", IndexOf gives 1 and Substring(4)
                 // gives "Financeiro". The group is then matched by name, and the first group with
                 // that name wins. Returns 0 when nothing is selected or no name matches.
-                string nomeUsuario = combo.Text.Substring(combo.Text.IndexOf(" - ") + 3);
+                string nomeGrupoUsuario = combo.Text.Substring(combo.Text.IndexOf(" - ") + 3);
 
-                var idModulo = listaGrupoUsuario.Find(obj => obj.Nome.Equals(nomeUsuario));
-                if (idModulo == null)
+                var grupoUsuario = listaGrupoUsuario.Find(obj => obj.Nome.Equals(nomeGrupoUsuario));
+                if (grupoUsuario == null)
                     return 0;
 
-                return idModulo.Id;
+                return grupoUsuario.Id;
             }
 
             return 0;
