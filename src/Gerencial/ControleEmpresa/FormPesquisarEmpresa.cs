@@ -19,36 +19,35 @@ namespace GalmeLio.Gerencial.ControleEmpresa
 
         private void atualizarGridEmpresas()
         {
-            List<ModelCadastrarEmpresa> toReturnCadastrarEmpresa = new List<ModelCadastrarEmpresa>();
-            toReturnCadastrarEmpresa = sgbdCadastrarEmpresa.getEmpresas(textBoxParametroPesquisa.Text.ToUpper());
+            List<ModelCadastrarEmpresa> empresas = sgbdCadastrarEmpresa.getEmpresas(textBoxParametroPesquisa.Text.ToUpper());
 
             // Clearing first keeps repeated searches from piling up rows.
             dataGridViewEmpresa.Rows.Clear();
 
-            if (toReturnCadastrarEmpresa.Count() > 0)
+            if (empresas.Count() > 0)
             {
-                foreach (ModelCadastrarEmpresa ce in toReturnCadastrarEmpresa)
+                foreach (ModelCadastrarEmpresa empresa in empresas)
                 {
-                    string Nome = ce.Nome;
-                    if (ce.NomeResponsavel != string.Empty)
+                    string nome = empresa.Nome;
+                    if (empresa.NomeResponsavel != string.Empty)
                     {
-                        Nome = Nome + " - " + ce.NomeResponsavel;
+                        nome = nome + " - " + empresa.NomeResponsavel;
                     }
 
-                    if (ce.CEI != string.Empty)
+                    if (empresa.CEI != string.Empty)
                     {
-                        Nome = Nome + " - (CEI " + ce.CEI + ")";
+                        nome = nome + " - (CEI " + empresa.CEI + ")";
                     }
 
-                    dataGridViewEmpresa.Rows.Add(ce.Id, Nome, ce.TipoDocumento, ce.Documento);
+                    dataGridViewEmpresa.Rows.Add(empresa.Id, nome, empresa.TipoDocumento, empresa.Documento);
                 }
             }
 
-            int total = toReturnCadastrarEmpresa.Count();
+            int total = empresas.Count();
             // Only exact "CNPJ" and "CPF" are split out; e.g. 3 CNPJ, 1 CPF and 1 other give
             // "Total de Registros: 5 - (CPF: 1, CNPJ: 3)".
-            int totalCNPJ = toReturnCadastrarEmpresa.Where(x => x.TipoDocumento == "CNPJ").Count();
-            int totalCPF = toReturnCadastrarEmpresa.Where(x => x.TipoDocumento == "CPF").Count();
+            int totalCNPJ = empresas.Where(x => x.TipoDocumento == "CNPJ").Count();
+            int totalCPF = empresas.Where(x => x.TipoDocumento == "CPF").Count();
 
             labelTotalizados.Text = $"Total de Registros: {total} - (CPF: {totalCPF}, CNPJ: {totalCNPJ})";
 

@@ -20,9 +20,7 @@ namespace GalmeLio.Utilitario.CentralSenhas
 
         private void atualizarGridSenhas()
         {
-            List<ModelEmpresaSenha> listEmpresaSenhas = new();
-
-            listEmpresaSenhas = sgbdSenhasDiversas.getSenhasCopiar(textBoxParametroPesquisa.Text.ToUpper());
+            List<ModelEmpresaSenha> listEmpresaSenhas = sgbdSenhasDiversas.getSenhasCopiar(textBoxParametroPesquisa.Text.ToUpper());
 
             // Cleared first so an empty result leaves an empty grid.
             dataGridViewSenhas.Rows.Clear();

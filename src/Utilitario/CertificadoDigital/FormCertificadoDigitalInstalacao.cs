@@ -21,9 +21,7 @@ namespace GalmeLio.Utilitario.CertificadoDigital
         
         private void atualizarGridEmpresaCertificados()
         {
-            List<ModelEmpresaCertificado> empresaCertificados = new List<ModelEmpresaCertificado>();
-
-            empresaCertificados = sgbdCertificadoDigital.getEmpresaCertificados(textBoxParametroPesquisa.Text.ToUpper());
+            List<ModelEmpresaCertificado> empresaCertificados = sgbdCertificadoDigital.getEmpresaCertificados(textBoxParametroPesquisa.Text.ToUpper());
 
             dataGridViewCertificados.Rows.Clear();
             // cont equals the index of the row just added, because the grid was cleared and rows
@@ -134,9 +132,7 @@ namespace GalmeLio.Utilitario.CertificadoDigital
                 store.Close();
 
                 
-                string mensagem = "Certificado Digital instalado com sucesso!!!";
-
-                MessageBox.Show(mensagem);
+                MessageBox.Show("Certificado Digital instalado com sucesso!!!");
 
                 return true;
             }
