@@ -1,5 +1,3 @@
-using GalmeLio.Utilitario.CertificadoDigital;
-using System; using System.Collections.Generic; using System.Linq; using System.Text; using System.Threading.Tasks;
 namespace GalmeLio.Utilitario.CertificadoDigital
 {
     /// <summary>

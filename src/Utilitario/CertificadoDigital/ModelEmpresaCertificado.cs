@@ -1,4 +1,5 @@
-using GalmeLio.Gerencial.ControleEmpresa; using System; using System.Collections.Generic; using System.Linq; using System.Text; using System.Threading.Tasks;
+using GalmeLio.Gerencial.ControleEmpresa;
+
 namespace GalmeLio.Utilitario.CertificadoDigital
 {
     /// <summary>
